@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using OpenCvSharp;
-using System.Security.Cryptography;
 
 namespace MeshObjCombiner
 {
